@@ -167,6 +167,18 @@ namespace WindowsApplication1
           buttonAddrRdByte.Enabled = true;
           buttonAddrWrByte.Enabled = true;
           _continue = true;
+          if (Type.GetType("Mono.Runtime") != null)
+          {
+             new System.Threading.Thread(delegate()
+             {
+                while (_continue)
+                {
+                   if (MySerialPort.IsOpen && MySerialPort.BytesToRead != 0)
+                      MySerialPort_DataReceived(MySerialPort, null);
+                   System.Threading.Thread.Sleep(1);
+                }
+             }) { IsBackground = true }.Start();
+          }
        }
     }
 
