@@ -27,13 +27,14 @@ namespace WindowsApplication1
 
     private void FillList(ListView list, int firstAddres)
     {
+       Form1 f1 = MainForm;
        list.BeginUpdate();
        for (int i = 0; i < 0x400; i++)
        {
           ListViewItem item = new ListViewItem(Convert.ToString(i + 1));
           item.SubItems.Add((firstAddres + i).ToString("X4"));
-          item.SubItems.Add(Convert.ToString(MainForm.EEArray[firstAddres + i]));
-          item.SubItems.Add(MainForm.IntToHexString(MainForm.EEArray[firstAddres + i]));
+          item.SubItems.Add(Convert.ToString(f1.EEArray[firstAddres + i]));
+          item.SubItems.Add(f1.IntToHexString(f1.EEArray[firstAddres + i]));
           item.Tag = firstAddres + i;
           list.Items.Add(item);
        }

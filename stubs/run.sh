@@ -10,8 +10,8 @@ top=$(cd "$(dirname "$0")/.." && pwd)
 mkdir -p "${1:-$top/work}" "$top/build"
 cd "${1:-$top/work}"
 gcc -shared -fPIC -o "$top/build/libmodemlines.so" "$top/stubs/modemlines.c" -ldl
-dotnet build "$top/stubs/Device" -o "$top/build/device" > /dev/null
-dotnet build "$top/src" -o "$top/build/app" > /dev/null
+dotnet build "$top/stubs/Device" -o "$top/build/device" -v q -nologo
+dotnet build "$top/src" -o "$top/build/app" -v q -nologo
 setsid bash -c "while true; do socat PTY,link=com4,raw,echo=0,wait-slave EXEC:'mono $top/build/device/Device.exe eeprom.bin state.txt' 2>> device.log; done" &
 loop=$!
 trap 'kill -- -$loop' EXIT
