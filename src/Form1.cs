@@ -117,6 +117,10 @@ namespace WindowsApplication1
           _continue = false;
           MySerialPort.Close();
           buttonOpenPort.Text = "Открыть порт";
+          SessionOpen = false;
+          LabelSessionStatus.Text = "Соединение разорвано";
+          eEPROMToolStripMenuItem.Enabled = false;
+          buttonCloseSession.Enabled = false;
           buttonSendString.Enabled = false;
           btSendByte.Enabled = false;
           buttonAddrRdByte.Enabled = false;

@@ -32,7 +32,7 @@ public class MainWindowTests
    }
 
    [Fact]
-   public void PortButtonClosesAnOpenPort()
+   public void PortButtonClosesAnOpenPortAndItsSession()
    {
       using (var rig = new Rig())
       {
@@ -40,6 +40,10 @@ public class MainWindowTests
          rig.Click("buttonOpenPort");
          Rig.WaitFor(() => !rig.Form.MySerialPort.IsOpen);
          Assert.Equal("Открыть порт", Rig.Ui(() => Rig.Get<Button>(rig.Form, "buttonOpenPort").Text));
+         Assert.Equal("Соединение разорвано", rig.Status);
+         Assert.False(Rig.Ui(() => rig.Form.SessionOpen || Rig.Get<Button>(rig.Form, "buttonCloseSession").Enabled));
+         Rig.WaitFor(() => File.Exists(rig.Device("ended")) && File.Exists(rig.Device("com4")));
+         rig.OpenSession();
       }
    }
 

@@ -50,7 +50,7 @@ public sealed class Rig : IDisposable
       Environment.CurrentDirectory = Folder;
       // Mono's file dialogs start in the folder of the last one, which an earlier rig has deleted
       typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig").GetMethod("SetValue").Invoke(null, new object[] { "FileDialog", "LastFolder", Folder });
-      deviceLoop = Process.Start(new ProcessStartInfo("setsid", "bash -c \"while true; do socat PTY,link=com4,raw,echo=0,wait-slave EXEC:'bash device.sh' 2>> device.log; done\"") { UseShellExecute = false });
+      deviceLoop = Process.Start(new ProcessStartInfo("setsid", "bash -c \"while true; do socat PTY,link=com4,raw,echo=0,wait-slave EXEC:'bash device.sh' 2>> device.log; echo >> ended; done\"") { UseShellExecute = false });
       WaitFor(() => File.Exists("com4"));
       Form = Ui(() => { var form = new Form1(); form.Show(); return form; });
    }
@@ -165,11 +165,7 @@ public sealed class Rig : IDisposable
       if (Ui(() => Form.MySerialPort.IsOpen))
          Click("buttonOpenPort");
       WaitFor(() => !Form.MySerialPort.IsOpen);
-      Ui(() =>
-      {
-         Form.SessionOpen = false;
-         Form.Close();
-      });
+      Ui(() => Form.Close());
       Process.Start("kill", "-TERM -- -" + deviceLoop.Id).WaitForExit();
       Environment.CurrentDirectory = home;
       Directory.Delete(Folder, true);
