@@ -1228,11 +1228,11 @@ namespace WindowsApplication1
        ushort i;
        byte CRC;
        CRC = 0x00;
-       for (i = 0; i < OpenSessionPilot; i++)
+       for (i = 0; i < OutCommandArraySize - 1; i++)
        {
           CRC = (byte)(CRC ^ OutCommandArray[i]); 
        }
-       OutCommandArray[OpenSessionPilot] = CRC;
+       OutCommandArray[OutCommandArraySize - 1] = CRC;
     }
 
 
