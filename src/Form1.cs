@@ -821,7 +821,7 @@ namespace WindowsApplication1
     {
        this.Invoke(new EventHandler(delegate
        {
-          richTextBoxReceiveStrings.AppendText(Convert.ToString(msg));
+          richTextBoxReceiveStrings.AppendText(msg);
           richTextBoxReceiveStrings.AppendText("\r\n");
        }));
     }
