@@ -69,9 +69,11 @@ namespace Device
                 break;
              case 0x32:
                 SendText("CLOSED");
+                input.CopyTo(Stream.Null);
                 return 0;
              case 0x33:
                 SendText("RST");
+                input.CopyTo(Stream.Null);
                 return 0;
              case 0x3A:
                 StateLine(stateFile, 0, 19).CopyTo(answer, 2);
